@@ -942,8 +942,7 @@ namespace AxMidaDex
             }
             // The result comes back as IPictureDisp and is converted with the same helper that
             // Picture uses.
-            stdole.IPictureDisp retVal = this.ocx.GetEnhWMF();
-            return GetPictureFromIPicture(retVal);
+            return GetPictureFromIPicture(this.ocx.GetEnhWMF());
         }
 
         /// <summary>
@@ -980,8 +979,7 @@ namespace AxMidaDex
             {
                 throw new AxHost.InvalidActiveXStateException("GetXPixels", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetXPixels();
-            return retVal;
+            return this.ocx.GetXPixels();
         }
 
         /// <summary>
@@ -993,8 +991,7 @@ namespace AxMidaDex
             {
                 throw new AxHost.InvalidActiveXStateException("GetYPixels", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int retVal = this.ocx.GetYPixels();
-            return retVal;
+            return this.ocx.GetYPixels();
         }
 
         /// <summary>
