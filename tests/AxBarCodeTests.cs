@@ -24,8 +24,8 @@ namespace AxInterop.MidaDex.Tests
             Form form = new Form();
             AxBarCode barCode = Host(form);
             BarCode control = Assert.IsType<BarCode>(barCode.GetOcx());
-            barCode.DataToEncode = "J1";
-            Assert.Equal("J1", control.DataToEncode);
+            barCode.DataToEncode = "HOSTED";
+            Assert.Equal("HOSTED", control.DataToEncode);
             form.Dispose();
             Assert.Null(barCode.GetOcx());
         }

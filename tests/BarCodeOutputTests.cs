@@ -24,7 +24,7 @@ namespace AxInterop.MidaDex.Tests
             using (Form form = new Form())
             {
                 AxBarCode barCode = AxBarCodeTests.Host(form);
-                string path = Path.Combine(Path.GetTempPath(), "j4.png");
+                string path = Path.Combine(Path.GetTempPath(), "saved.png");
                 barCode.DataToEncode = "HELLO-128";
                 barCode.SaveBarCode(path);
                 Assert.Equal("HELLO-128", Decode(path));
@@ -41,10 +41,10 @@ namespace AxInterop.MidaDex.Tests
             using (Form form = new Form())
             {
                 AxBarCode barCode = AxBarCodeTests.Host(form);
-                barCode.DataToEncode = "J5";
+                barCode.DataToEncode = "METAFILE";
                 Image image = barCode.GetEnhWMF();
                 Assert.Equal(new Size(barCode.GetXPixels(), barCode.GetYPixels()), image.Size);
-                string path = Path.Combine(Path.GetTempPath(), "j5.emf");
+                string path = Path.Combine(Path.GetTempPath(), "metafile.emf");
                 barCode.SaveEnhWMF(path);
                 using (Image saved = Image.FromFile(path))
                 {
@@ -59,7 +59,7 @@ namespace AxInterop.MidaDex.Tests
             using (Form form = new Form())
             {
                 AxBarCode barCode = AxBarCodeTests.Host(form);
-                barCode.DataToEncode = "J6";
+                barCode.DataToEncode = "PIXELS";
                 int width = barCode.GetXPixels(), height = barCode.GetYPixels();
                 barCode.Orientation = _OrientationAngle.Degrees90;
                 Assert.Equal(height, barCode.GetXPixels());
@@ -68,7 +68,7 @@ namespace AxInterop.MidaDex.Tests
                 barCode.OverrideSetPixels(1);
                 Assert.Equal(300, barCode.GetXPixels());
                 Assert.Equal(120, barCode.GetYPixels());
-                string path = Path.Combine(Path.GetTempPath(), "j6.bmp");
+                string path = Path.Combine(Path.GetTempPath(), "pixels.bmp");
                 barCode.SaveBarCode(path);
                 using (Image saved = Image.FromFile(path))
                 {
@@ -85,7 +85,7 @@ namespace AxInterop.MidaDex.Tests
             using (Form form = new Form())
             {
                 AxBarCode barCode = AxBarCodeTests.Host(form);
-                barCode.DataToEncode = "J7";
+                barCode.DataToEncode = "PICTURE";
                 Assert.Equal(barCode.GetXPixels(), barCode.Picture.Width);
                 Bitmap picture = new Bitmap(10, 20);
                 barCode.Picture = picture;
